@@ -39,16 +39,16 @@ public class 白人死亡 : MonoBehaviour
         switch (name)
         {
             case "弓箭(Clone)":
-                HP -= PlayerPrefs.GetInt("弓兵攻击力");
+                HP -= PlayerPrefs.GetInt("弓兵攻击力") + 弓兵子弹伤害;
             break;
             case "法球(Clone)":
-                HP -= PlayerPrefs.GetInt("法师攻击力");
+                HP -= PlayerPrefs.GetInt("法师攻击力") + 法师子弹伤害;
             break;
         }
     }
     public void jin()
     {
-        HP -= PlayerPrefs.GetInt("枪兵攻击力");
+        HP -= PlayerPrefs.GetInt("枪兵攻击力") + 枪兵攻击伤害;
     }
     public void bing()
     {

@@ -20,7 +20,7 @@ public class 数值初始化 : MonoBehaviour
             PlayerPrefs.SetInt("弓兵减伤", 2);
             PlayerPrefs.SetInt("弓兵攻击力", 8);
             PlayerPrefs.SetInt("法师生命值", 100);
-            PlayerPrefs.SetInt("法术减伤", 0);
+            PlayerPrefs.SetInt("法师减伤", 0);
             PlayerPrefs.SetInt("法师攻击力", 10);
             PlayerPrefs.SetInt("护甲增加值", 100);
             PlayerPrefs.SetInt("冰冻时间", 3);
