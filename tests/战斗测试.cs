@@ -20,6 +20,8 @@ public class 战斗测试
         Assert.Equal(5, Object.FindObjectsOfType<长按>().Length);
         Assert.Equal("10", 文本("能量值"));
         Assert.InRange(GameObject.Find("倒计时").GetComponent<UnityEngine.UI.Image>().fillAmount, 0.95f, 1);
+        宿主.帧(11);
+        Assert.Equal("16", 文本("能量值"));
     }
 
     [Fact]
