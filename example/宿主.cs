@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -55,6 +56,17 @@ public static class 宿主
     }
 
     public static void 点击(string 名) => 点击(GameObject.Find(名));
+
+    // Clicks a button that loads a scene, then runs the new scene's first frame.
+    public static void 进入(string 按钮)
+    {
+        点击(按钮);
+        帧(0.04f);
+    }
+
+    public static string 文本(string 名) => GameObject.Find(名).GetComponent<Text>().text;
+
+    public static int 数(string 标签, int 层) => GameObject.FindGameObjectsWithTag(标签).Count(g => g.layer == 层);
 
     public static void 点击(GameObject g) => g.GetComponent<Button>().onClick.Invoke();
 

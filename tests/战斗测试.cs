@@ -1,6 +1,7 @@
 using System.Linq;
 using UnityEngine;
 using Xunit;
+using static 宿主;
 using static 游戏;
 
 public class 战斗测试

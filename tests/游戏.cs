@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using UnityEngine;
-using UnityEngine.UI;
 using Xunit;
 
 // The engine stand-in and the game keep their state in statics.
@@ -19,19 +18,12 @@ static class 游戏
         宿主.帧();
     }
 
-    // Clicks a button that loads a scene, then runs the new scene's first frame.
-    public static void 进入(string 按钮)
-    {
-        宿主.点击(按钮);
-        宿主.帧(0.04f);
-    }
-
     // Starts a level from 选关; 牌 fills the deck with that one card. Returns the seven cards.
     public static GameObject[] 开战(int 关卡 = 1, string 牌 = null, bool 刷怪 = false)
     {
         新玩家();
         PlayerPrefs.SetInt("当前可玩关卡", 关卡);
-        进入("开始游戏");
+        宿主.进入("开始游戏");
         宿主.点击("关卡" + 关卡);
         宿主.帧();
         if (!刷怪)
@@ -54,8 +46,4 @@ static class 游戏
     public static GameObject 敌(int i) => GameObject.Find("Main Camera").GetComponent<敌人生成>().G1[i];
 
     public static GameObject 放(GameObject 预制, float x, float y = -2.25f) => UnityEngine.Object.Instantiate(预制, new Vector2(x, y), Quaternion.identity);
-
-    public static string 文本(string 名) => GameObject.Find(名).GetComponent<Text>().text;
-
-    public static int 数(string 标签, int 层) => GameObject.FindGameObjectsWithTag(标签).Count(g => g.layer == 层);
 }

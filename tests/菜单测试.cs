@@ -1,5 +1,6 @@
 using UnityEngine;
 using Xunit;
+using static 宿主;
 using static 游戏;
 
 public class 菜单测试
