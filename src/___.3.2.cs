@@ -26,10 +26,11 @@ public class 生成牌 : MonoBehaviour
             发牌();
             fapai = false;
         }
-        // Slides the five cards to x = 650 + i*220 (650 to 1530). jishiqi grows five times per
-        // frame, so the slide stops after about 1.2 seconds.
+        // Slides the cards still in hand to x = 650 + i*220 (650 to 1530). jishiqi grows five times
+        // per frame, so the slide stops after about 1.2 seconds.
         for (int i = 0; i < 5&&jishiqi<6; i++)
         {
+            if(牌组[i]!=null)
             牌组[i].transform.position = Vector2.MoveTowards(牌组[i].transform.position, new Vector2(650 + i * 220, 牌组[i].transform.position.y), (350 + i * 220) * Time.deltaTime);
             jishiqi += Time.deltaTime;
         }

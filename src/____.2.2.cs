@@ -53,8 +53,9 @@ public class 白人死亡 : MonoBehaviour
     public void bing()
     {
         Debug.Log("冰冻");
-        // Saves the current animator speed so that thawing restores it instead of assuming 1.
-        now = A.speed;
+        // Saves the animator speed, unless it was frozen before, so that thawing restores it
+        // instead of assuming 1.
+        if (!Bing) now = A.speed;
         A.speed = 0;
         bingdongStart = Time.time;
         Bing = true;

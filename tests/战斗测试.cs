@@ -44,6 +44,11 @@ public class 战斗测试
         Assert.Equal(1, 能量值.i);
         Assert.Equal(2, 数("hei", 8));
         Assert.True(牌[2] != null);
+        // A card played while the next hand slides in doesn't stop the deal after it.
+        宿主.帧(10.2f);
+        宿主.按(Object.FindObjectsOfType<兵生成>()[0].gameObject);
+        宿主.帧(11.5f);
+        Assert.Equal(5, Object.FindObjectsOfType<兵生成>().Length);
     }
 
     [Fact]
@@ -111,6 +116,13 @@ public class 战斗测试
         x = 敌人.transform.position.x;
         宿主.帧(1);
         Assert.Equal(x - 0.5f, 敌人.transform.position.x, 1);
+        // A second freeze while still frozen thaws to the same speed.
+        技能点.i = 8;
+        宿主.按(Object.FindObjectsOfType<技能效果_hei>()[0].gameObject);
+        宿主.帧(1);
+        宿主.按(Object.FindObjectsOfType<技能效果_hei>()[0].gameObject);
+        宿主.帧(3.1f);
+        Assert.Equal(1, 敌人.GetComponent<Animator>().speed);
     }
 
     [Fact]

@@ -45,7 +45,9 @@ namespace UnityEngine
         internal bool gone;
         public string tag = "Untagged";
         public int layer;
-        public Transform transform { get; private set; }
+        Transform t;
+        // As in Unity, a destroyed object's transform can't be reached.
+        public Transform transform => gone ? throw new InvalidOperationException(name + " has been destroyed") : t;
         public bool activeSelf { get; private set; } = true;
         public bool activeInHierarchy => activeSelf && (transform.parent is null || transform.parent.gameObject.activeInHierarchy);
 
@@ -74,8 +76,8 @@ namespace UnityEngine
             c.gameObject = this;
             if (c is Transform t)
             {
-                components.Remove(transform);
-                transform = t;
+                components.Remove(this.t);
+                this.t = t;
             }
             components.Add(c);
         }
@@ -113,6 +115,7 @@ namespace UnityEngine
 
         internal void Remove()
         {
+            if (gone) return;
             if (transform.parent is null) Engine.roots.Remove(this);
             else transform.parent.children.Remove(transform);
             foreach (var g in Tree().ToList()) g.gone = true;
