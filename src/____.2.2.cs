@@ -34,9 +34,7 @@ public class 白人死亡 : MonoBehaviour
     }
     private void OnTriggerEnter2D(Collider2D collision)
     {
-        string name;
-        name = collision.gameObject.name;
-        switch (name)
+        switch (collision.gameObject.name)
         {
             case "弓箭(Clone)":
                 HP -= PlayerPrefs.GetInt("弓兵攻击力") + 弓兵子弹伤害;

@@ -71,9 +71,7 @@ public class 黑人死亡 : MonoBehaviour
     }
     private void OnTriggerEnter2D(Collider2D collision)
     {
-        string name;
-        name = collision.gameObject.name;
-        switch (name)
+        switch (collision.gameObject.name)
         {
             case "子弹(Clone)":
                 // Bullet damage is multiplied by the level, e.g. 5 at level 3 takes 15. At level 0
