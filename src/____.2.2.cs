@@ -4,7 +4,7 @@ using UnityEngine.UI;
 public class 白人死亡 : MonoBehaviour
 {
     Animator A;
-    private float now;
+    private float 原速度;
     private float bingdongStart;
     private bool  Bing;
     public int HP;
@@ -53,7 +53,7 @@ public class 白人死亡 : MonoBehaviour
         Debug.Log("冰冻");
         // Saves the animator speed, unless it was frozen before, so that thawing restores it
         // instead of assuming 1.
-        if (!Bing) now = A.speed;
+        if (!Bing) 原速度 = A.speed;
         A.speed = 0;
         bingdongStart = Time.time;
         Bing = true;
@@ -62,7 +62,7 @@ public class 白人死亡 : MonoBehaviour
     }
     private void jiedong()
     {
-        A.speed = now;
+        A.speed = 原速度;
         gameObject.GetComponentInChildren<检测器>().enabled = true;
     }
     public void dian()
